@@ -140,7 +140,8 @@ public class pause : MonoBehaviour {
 	}
 	
 	public void  manuButton(){
-		// Only audio is unpaused here; timeScale stays as it was when the main menu loads.
+		// timeScale survives a scene load, so it is reset here too.
+		Time.timeScale = 1f;
 		AudioListener.pause = false;
 		loadingimg.SetActive (true);
 		Application.LoadLevel ("mainmenu");
@@ -218,7 +219,7 @@ public class pause : MonoBehaviour {
                 }
             }
 
-            else if (PlayerPrefs.GetInt("level") == 1)
+            else if (PlayerPrefs.GetInt("level",1) == 1)
             {
                 PlayerPrefs.SetInt("level", 2);
                 if (PlayerPrefs.GetInt("lock") > 2)
