@@ -110,6 +110,7 @@ public class pause : MonoBehaviour {
 		// showpause
 		
 	public  void showPasuepanel(){
+		isPause = true;
 		Time.timeScale = 0f;
 		AdsManager.Instance.ShowInterstitial ();
 		AudioListener.pause = true;
@@ -131,6 +132,7 @@ public class pause : MonoBehaviour {
 	}
 	
 	public void  resumeButton (){
+		isPause = false;
 		Time.timeScale = 1f;
 		AudioListener.pause = false;
 		pausepanel.SetActive (false);
